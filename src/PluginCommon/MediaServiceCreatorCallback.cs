@@ -1,0 +1,7 @@
+using System;
+using System.ComponentModel.Design;
+
+namespace Cyrofen.GoldenGate.PluginCommon
+{
+    public delegate object MediaServiceCreatorCallback(IServiceContainer container, Type serviceType); 
+}

@@ -1,0 +1,4 @@
+namespace Cyrofen.GoldenGate.PluginCommon
+{
+    public delegate void NavigateEventHandler(object sender, NavigateEventArgs args);
+}

@@ -1,0 +1,11 @@
+namespace Cyrofen.GoldenGate.PluginCommon
+{
+    public enum ShellCommandStage
+    {
+        NotExecute,
+        PostSplash,
+        WindowContentRendered,
+        OnFirstUIIdle,
+        ExternalProcess
+    }
+}
