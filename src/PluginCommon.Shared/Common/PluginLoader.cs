@@ -641,7 +641,7 @@ namespace Cyrofen.GoldenGate.PluginCommon
         /// <returns></returns>
         public static MediaServiceCap GetMediaServiceCapability(this IMediaItem item)
         {
-            if (item.MediaType == MediaType.EMT_Photo)
+            if (item.MediaType == MediaType.EMT_Image)
             {
                 return MediaServiceCap.PhotoService;
             }
@@ -749,7 +749,7 @@ namespace Cyrofen.GoldenGate.PluginCommon
 
         internal const string const_string_PropertyIsPlaying = "IsPlaying";
 
-        public static bool IsPlaying(IMediaItem mi)
+        public static bool IsPlaying(this IMediaItem mi)
         {
             if (mi == null)
             {

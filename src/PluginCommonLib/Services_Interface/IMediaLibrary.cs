@@ -299,7 +299,4 @@ namespace Cyrofen.GoldenGate.PluginCommon
     }
 
     public delegate void ContainerChange(object sender, ContainerChangeEventArgs e);
-    public delegate void TagChange(object sender, TagChangeEventArgs e);
-    public delegate void MediaChange(object sender, MediaChangeEventArgs e);
-    public delegate void MediaCatalog(object sender, MediaCatalogEventArgs e);
 }

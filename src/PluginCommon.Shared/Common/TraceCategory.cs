@@ -1,0 +1,10 @@
+namespace Cyrofen.GoldenGate.PluginCommon
+{
+    /// <summary>
+    /// Categories of the trace lines.
+    /// </summary>
+    public static class TraceCategory
+    {
+        public const string Plugin = "Plugin";
+    }
+}

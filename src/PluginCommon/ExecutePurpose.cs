@@ -1,0 +1,7 @@
+namespace Cyrofen.GoldenGate.PluginCommon
+{
+    public enum ExecutePurpose
+    {
+        General
+    }
+}

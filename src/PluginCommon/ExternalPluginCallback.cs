@@ -1,0 +1,4 @@
+namespace Cyrofen.GoldenGate.PluginCommon
+{
+    public delegate void ExternalPluginCallback(IMediaPlugin plugin);
+}

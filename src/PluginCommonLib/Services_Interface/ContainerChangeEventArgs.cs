@@ -1,0 +1,8 @@
+using System;
+
+namespace Cyrofen.GoldenGate.PluginCommon
+{
+    public class ContainerChangeEventArgs : EventArgs
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Cyrofen.GoldenGate.PluginCommon
+{
+    public interface IAutoUpdatedGroupQueryResult
+    {
+    }
+}
