@@ -391,7 +391,7 @@ namespace Cyrofen.GoldenGate.PluginCommon
              * **/
             foreach (string sPath in relativePaths)
             {
-                folderFullPath = Path.Combine(path.FullName, sPath) + @"\";
+                folderFullPath = Path.Combine(path.FullName, sPath) + Path.DirectorySeparatorChar;
 
                 fileModule = folderFullPath + file;
 
