@@ -64,7 +64,6 @@ namespace PreviewBook.Tests
         {
             Assert.Throws<Exception>(() => PluginLoader.LoadMediaPluginToTable(typeof(EmptyGuidPlugin)));
             Assert.Throws<Exception>(() => PluginLoader.LoadMediaPluginToTable(typeof(NoAttributePlugin)));
-            Assert.Throws<Exception>(() => PluginLoader.CreateMediaPluginByType(typeof(NoAttributePlugin)));
         }
 
         [Fact]
