@@ -61,7 +61,7 @@ namespace PreviewBook.Tests
     public class MediaItemGroupHelperTests
     {
         [Fact]
-        public void TheCountSetsTheTrayFlag()
+        public void TheCountAndTheSetterSetTheTrayFlag()
         {
             MediaItemGroupDouble group = new MediaItemGroupDouble();
             Assert.Equal(-1, MediaItemGroupHelper.GetAtWorkSpaceCount(group));
@@ -73,6 +73,9 @@ namespace PreviewBook.Tests
 
             MediaItemGroupHelper.SetAtWorkSpaceCount(group, 0);
             Assert.False(MediaItemGroupHelper.AtWorkSpaceTray(group));
+
+            MediaItemGroupHelper.SetAtWorkSpaceTray(group, true);
+            Assert.True(MediaItemGroupHelper.AtWorkSpaceTray(group));
         }
     }
 }

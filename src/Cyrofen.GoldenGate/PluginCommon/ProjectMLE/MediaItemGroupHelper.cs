@@ -14,7 +14,7 @@ namespace Cyrofen.GoldenGate.PluginCommon
         }
         public static void SetAtWorkSpaceTray(IMediaItemGroup group, bool b)
         {
-            group.SetPropertyValue(MediaItemGroupPropertyName.IS_AT_WORK_SPACE_TRAY, MediaItemGroupHelper.GetAtWorkSpaceCount(group) > 0);
+            group.SetPropertyValue(MediaItemGroupPropertyName.IS_AT_WORK_SPACE_TRAY, b);
         }
         public static int GetAtWorkSpaceCount(IMediaItemGroup group)
         {
