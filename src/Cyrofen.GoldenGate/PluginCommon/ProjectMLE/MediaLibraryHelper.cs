@@ -153,12 +153,12 @@ namespace Cyrofen.GoldenGate.PluginCommon
         /// <param name="mle"></param>
         /// <param name="item"></param>
         /// <param name="targetEvent"></param>
-        public static void CopyMediaItemTo(this IMediaLibrary mle, IMediaItem item, IMediaEvent targetEvent)
+        public static bool CopyMediaItemTo(this IMediaLibrary mle, IMediaItem item, IMediaEvent targetEvent)
         {
             if (item.OwnerEvent == targetEvent)
-                return;
+                return false;
 
-            FileHelper.CopyToWithCheck(item.Uri, targetEvent.Folder);
+            return FileHelper.CopyToWithCheck(item.Uri, targetEvent.Folder) == FileOperatorException.SUCCESSED;
         }
 
         /// <summary>
@@ -169,8 +169,8 @@ namespace Cyrofen.GoldenGate.PluginCommon
         /// <param name="targetEvent"></param>
         public static void ChangeEvent(this IMediaLibrary mle, IMediaItem item, IMediaEvent targetEvent)
         {
-            mle.CopyMediaItemTo(item, targetEvent);
-            mle.DeleteMediaItem(item);
+            if (mle.CopyMediaItemTo(item, targetEvent))
+                mle.DeleteMediaItem(item);
         }
 
 
