@@ -146,7 +146,8 @@ namespace Cyrofen.GoldenGate.PluginCommon
             if (Initilized != null)
                 Initilized(this, null);
 
-            Prepare();
+            if (_appService != null)
+                Prepare();
 
             return isReturn;
         }
@@ -606,6 +607,10 @@ namespace Cyrofen.GoldenGate.PluginCommon
                         else if (currentMediaItem != null && currentMediaItem.MediaType == MediaType.EMT_Video)
                         {
                             _appService.ExecuteExternalPlugin(MediaPluginPurpose.VideoEdit, mediaItems, EditAborted, EditCompleted);
+                        }
+                        else
+                        {
+                            RestoreWorkspace();
                         }
                     }
                     else
