@@ -187,6 +187,9 @@ namespace Cyrofen.GoldenGate.PluginCommon
                 Trace.WriteLine("failed to GetTypes() in dll; msg: " + ex.Message);
             }
 
+            // a type disabled by the feature service is not registered and can't be created
+            pluginsT.RemoveAll((Type t) => !Type2PluginTable.ContainsKey(t));
+
             return pluginsT;
         }
 
