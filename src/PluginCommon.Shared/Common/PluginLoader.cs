@@ -37,13 +37,12 @@ namespace Cyrofen.GoldenGate.PluginCommon
                 return null;
             }
 
-            PluginTableRecord tr = LookupPluginRecordByGuid(pluginGuid);
-            if (tr != null)
+            PluginTableRecord record = LookupPluginRecordByGuid(pluginGuid);
+            if (record != null)
             {
                 Trace.Write("CreateMediaPluginByGuid", TraceCategory.Plugin);
 
-                Type pluginType = tr.PluginType;
-                return Activator.CreateInstance(pluginType) as IMediaPlugin;
+                return Activator.CreateInstance(record.PluginType) as IMediaPlugin;
             }
 
             return null;
@@ -126,8 +125,6 @@ namespace Cyrofen.GoldenGate.PluginCommon
         /// <returns></returns>
         public static List<Type> LoadAllPluginsTypeFromPath(string relativePath)
         {
-            List<IMediaPlugin> retPlugins = new List<IMediaPlugin>();
-
             string appPath = AppDomain.CurrentDomain.BaseDirectory;
             string pluginsPath = Path.Combine(appPath, relativePath);
 
@@ -166,16 +163,11 @@ namespace Cyrofen.GoldenGate.PluginCommon
 
             List<Type> pluginsT = new List<Type>();
 
-            List<Type> pluginsT2 = new List<Type>();
-
             Assembly asm = LoadFromWorkingFolder(fullPathAssembly);
 
             try
             {
-                Type[] exportedTypes = asm.GetTypes();
-                pluginsT2.AddRange(exportedTypes);
-
-                pluginsT = pluginsT2.FindAll((Type t) => IsMediaPluginType(t));
+                pluginsT = new List<Type>(asm.GetTypes()).FindAll((Type t) => IsMediaPluginType(t));
 
                 foreach (var asmType in pluginsT)
                 {
@@ -250,15 +242,7 @@ namespace Cyrofen.GoldenGate.PluginCommon
         {
             List<Type> pluginsT = LoadAllPluginsTypeFromPath(relativePath);
 
-            List<IMediaPlugin> newPlugins = pluginsT.ConvertAll((Type t) =>
-                {
-                    IMediaPlugin newMediaPlugin = CreateMediaPluginByType(t);
-
-                    return newMediaPlugin;
-                }
-                );
-
-            return newPlugins;
+            return pluginsT.ConvertAll((Type t) => CreateMediaPluginByType(t));
         }
 
         /// <summary>
@@ -271,16 +255,7 @@ namespace Cyrofen.GoldenGate.PluginCommon
         {
             List<Type> pluginsT = LoadAllPluginsTypeFromAssembly(fullPathAssembly);
 
-            List<IMediaPlugin> newPlugins =
-                pluginsT.ConvertAll((Type t) =>
-                {
-                    IMediaPlugin newMediaPlugin = CreateMediaPluginByType(t);
-
-                    return newMediaPlugin;
-                }
-                );
-
-            return newPlugins;
+            return pluginsT.ConvertAll((Type t) => CreateMediaPluginByType(t));
         }
 
         public static List<IMediaPlugin> LoadAllPluginsFromAssembly(string assembly, string[] relativePaths)
@@ -458,8 +433,8 @@ namespace Cyrofen.GoldenGate.PluginCommon
 
                     if (classType != null)
                     {
-                        bool resultInvoked = LoadMediaPluginToTable(classType);
-                        if(resultInvoked)
+                        bool registered = LoadMediaPluginToTable(classType);
+                        if(registered)
                             return classType;
                         else
                             return null;
@@ -577,8 +552,7 @@ namespace Cyrofen.GoldenGate.PluginCommon
             {
                 PluginInfoAttribute attr = (PluginInfoAttribute)attrInfos[0];
 
-                Guid pluginGuid = attr.PluginGuid;
-                return pluginGuid;
+                return attr.PluginGuid;
             }
 
             throw new Exception("non plugin class can't query PluginType!");
@@ -838,7 +812,7 @@ namespace Cyrofen.GoldenGate.PluginCommon
                 && mi.VideoMetaData.VideoInfo.PictAspectRatioX > 0
                 && mi.VideoMetaData.VideoInfo.PictAspectRatioY > 0)
             {
-                double fRatio = (double)mi.VideoMetaData.VideoInfo.PictAspectRatioY / (double)mi.VideoMetaData.VideoInfo.PictAspectRatioX;
+                double fRatio = (double)mi.VideoMetaData.VideoInfo.PictAspectRatioY / mi.VideoMetaData.VideoInfo.PictAspectRatioX;
 
                 if (fRatio >= 0.75)
                 {
