@@ -66,10 +66,10 @@ namespace Cyrofen.GoldenGate.PluginCommon
 
                     var currentItem = CollectionViewSource.GetDefaultView(TargetMediaBases).CurrentItem as IMediaItem;
 
-                    var debug = TargetMediaBases.IndexOf(CollectionViewSource.GetDefaultView(TargetMediaBases).CurrentItem as IMediaItem);
+                    var currentIndex = TargetMediaBases.IndexOf(CollectionViewSource.GetDefaultView(TargetMediaBases).CurrentItem as IMediaItem);
 
-                    string temp = string.Format("src TargetMediaBases current media item index {0}", debug);
-                    Trace.WriteLine(temp, "Test");
+                    string message = string.Format("src TargetMediaBases current media item index {0}", currentIndex);
+                    Trace.WriteLine(message, "Test");
 
                     foreach(IMediaBase imb in TargetMediaBases)
                     {
@@ -83,11 +83,10 @@ namespace Cyrofen.GoldenGate.PluginCommon
                     {
                         CollectionViewSource.GetDefaultView(_TargetMediaItems).MoveCurrentTo(currentItem);
                     }
-                    var debug2 = _TargetMediaItems.IndexOf(CollectionViewSource.GetDefaultView(_TargetMediaItems).CurrentItem as IMediaItem);
 
-                    debug = _TargetMediaItems.IndexOf(CollectionViewSource.GetDefaultView(_TargetMediaItems).CurrentItem as IMediaItem);
-                    temp = string.Format("new TargetMediaItems current media item index {0}", debug);
-                    Trace.WriteLine(temp, "Test");
+                    currentIndex = _TargetMediaItems.IndexOf(CollectionViewSource.GetDefaultView(_TargetMediaItems).CurrentItem as IMediaItem);
+                    message = string.Format("new TargetMediaItems current media item index {0}", currentIndex);
+                    Trace.WriteLine(message, "Test");
                 }
 
                 return _TargetMediaItems;
@@ -136,11 +135,11 @@ namespace Cyrofen.GoldenGate.PluginCommon
             }
 
             _serviceContainer = provider;
-            bool isReturn = CheckAppService();
-            isReturn &= InitializeCore(); // Plugin need return false while it can't initialize normally
+            bool succeeded = CheckAppService();
+            succeeded &= InitializeCore(); // Plugin need return false while it can't initialize normally
 
             // only execute while plugin initialize normally
-            if (isReturn)
+            if (succeeded)
                 _isInit = true;
 
             if (Initilized != null)
@@ -149,7 +148,7 @@ namespace Cyrofen.GoldenGate.PluginCommon
             if (_appService != null)
                 Prepare();
 
-            return isReturn;
+            return succeeded;
         }
 
         // Prepare appService Controller etc..
@@ -161,7 +160,7 @@ namespace Cyrofen.GoldenGate.PluginCommon
             PrepareWorfklows();
         }
 
-        private ExternalPluginCallback userAbortCallBack = null;
+        private ExternalPluginCallback userAbortCallback = null;
         private ExternalPluginCallback userCompleteCallback = null;
 
         private void PluginAbortCallback(IMediaPlugin externalPlugin)
@@ -170,11 +169,11 @@ namespace Cyrofen.GoldenGate.PluginCommon
             RestoreWorkspace();
 
             //call user's callback
-            if (userAbortCallBack != null)
+            if (userAbortCallback != null)
             {
-                userAbortCallBack(externalPlugin);
+                userAbortCallback(externalPlugin);
                 userCompleteCallback = null;
-                userAbortCallBack = null;
+                userAbortCallback = null;
             }
         }
 
@@ -188,17 +187,17 @@ namespace Cyrofen.GoldenGate.PluginCommon
             {
                 userCompleteCallback(externalPlugin);
                 userCompleteCallback = null;
-                userAbortCallBack = null;
+                userAbortCallback = null;
             }
         }
 
         public void ExecuteExternalPlugin(IMediaPlugin externalPlugin, ExecutePurpose executePurpose, IList<IMediaBase> mediaItemList, ExternalPluginCallback abortCallback, ExternalPluginCallback completeCallback)
         {
-            userAbortCallBack = abortCallback;
+            userAbortCallback = abortCallback;
             userCompleteCallback = completeCallback;
 
 
-            BackupPluginShareSetting(); //step 1: backup worksapce
+            BackupPluginShareSetting(); // backup the workspace
 
             _appService.ExecuteExternalPlugin(externalPlugin, executePurpose, mediaItemList, PluginAbortCallback, PluginCompleteCallback);
 
@@ -419,10 +418,8 @@ namespace Cyrofen.GoldenGate.PluginCommon
 
         protected virtual bool CheckAppService()
         {
-            bool isReturn = true;
             _appService = _serviceContainer.GetService(typeof(IAppService)) as IAppService;
-            isReturn &= ((_appService == null) ? false : true);
-            return isReturn;
+            return _appService != null;
         }
 
         protected virtual void OnPreExecuteCore()
