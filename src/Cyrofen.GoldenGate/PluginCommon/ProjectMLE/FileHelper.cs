@@ -18,8 +18,8 @@ namespace Cyrofen.GoldenGate.PluginCommon
             string newFolderPath = Path.Combine(parentPath, newName);
             while (Directory.Exists(newFolderPath))
             {
-                string str = string.Format(StringTable.SOURCE_COUNT, newName, count);
-                newFolderPath = Path.Combine(parentPath, str);
+                string countedName = string.Format(StringTable.SOURCE_COUNT, newName, count);
+                newFolderPath = Path.Combine(parentPath, countedName);
                 count = count + 1;
             }
             return newFolderPath;
@@ -36,11 +36,11 @@ namespace Cyrofen.GoldenGate.PluginCommon
 
             while (File.Exists(destFilePath))
             {
-                string tempName = Path.GetFileNameWithoutExtension(fname);
+                string baseName = Path.GetFileNameWithoutExtension(fname);
                 string extension = Path.GetExtension(fname);
-                string resultTempName = string.Format(StringTable.SOURCE_COUNT, tempName, count);
-                string tempResultFile = Path.Combine(parentPath, resultTempName + extension);
-                destFilePath = Path.Combine(parentPath, tempResultFile);
+                string countedName = string.Format(StringTable.SOURCE_COUNT, baseName, count);
+                string countedFile = Path.Combine(parentPath, countedName + extension);
+                destFilePath = Path.Combine(parentPath, countedFile);
                 count = count + 1;
             }
             return destFilePath;
@@ -66,8 +66,8 @@ namespace Cyrofen.GoldenGate.PluginCommon
             }
             catch (Exception e)
             {
-                string logFilename = string.Format(StringTable.COPY_FILE_PATH, sourceFileName, resultFile, e.Message);
-                Trace.WriteLine(logFilename, DateTime.Now.ToLocalTime().ToString());
+                string logMessage = string.Format(StringTable.COPY_FILE_PATH, sourceFileName, resultFile, e.Message);
+                Trace.WriteLine(logMessage, DateTime.Now.ToLocalTime().ToString());
                 return FileOperatorException.FILE_NAME_TOO_LONG;
             }
 
@@ -77,8 +77,8 @@ namespace Cyrofen.GoldenGate.PluginCommon
             }
             catch (Exception e)
             {
-                string logFilename = string.Format(StringTable.COPY_FILE_FAIL_FORMAT, sourceFileName, resultFile, e.Message);
-                Trace.WriteLine(logFilename, DateTime.Now.ToLocalTime().ToString());
+                string logMessage = string.Format(StringTable.COPY_FILE_FAIL_FORMAT, sourceFileName, resultFile, e.Message);
+                Trace.WriteLine(logMessage, DateTime.Now.ToLocalTime().ToString());
                 return FileOperatorException.COPY_FILE_FAIL;
             }
             return FileOperatorException.SUCCESSED;
