@@ -6,11 +6,11 @@ namespace Cyrofen.GoldenGate.PluginCommon
         {
             if (group == null)
                 return false;
-            object tmpObject = null;
-            group.GetPropertyValue(MediaItemGroupPropertyName.IS_AT_WORK_SPACE_TRAY, out tmpObject);
-            if (tmpObject == null)
+            object propValue = null;
+            group.GetPropertyValue(MediaItemGroupPropertyName.IS_AT_WORK_SPACE_TRAY, out propValue);
+            if (propValue == null)
                 return false;
-            return (bool)tmpObject;
+            return (bool)propValue;
         }
         public static void SetAtWorkSpaceTray(IMediaItemGroup group, bool b)
         {
@@ -20,11 +20,11 @@ namespace Cyrofen.GoldenGate.PluginCommon
         {
             if (group == null)
                 return -1;
-            object tmpObject = null;
-            group.GetPropertyValue(MediaItemGroupPropertyName.AT_WORKSPACE_COUNT, out tmpObject);
-            if (tmpObject == null)
+            object propValue = null;
+            group.GetPropertyValue(MediaItemGroupPropertyName.AT_WORKSPACE_COUNT, out propValue);
+            if (propValue == null)
                 return -1;
-            return (int)tmpObject;
+            return (int)propValue;
         }
         public static void SetAtWorkSpaceCount(IMediaItemGroup group, int count)
         {
