@@ -34,6 +34,19 @@ namespace PreviewBook.Tests
             Assert.Equal("old", File.ReadAllText(Path.Combine(_target, "photo.jpg")));
             Assert.Equal("older", File.ReadAllText(Path.Combine(_target, "photo(0).jpg")));
             Assert.Equal("new", File.ReadAllText(Path.Combine(_target, "photo(1).jpg")));
+
+            // the same folder given relative to the current directory
+            string currentDirectory = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(_root);
+            try
+            {
+                Assert.Equal(FileOperatorException.SUCCESSED, FileHelper.CopyToWithCheck(Path.Combine(_source, "photo.jpg"), "target"));
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(currentDirectory);
+            }
+            Assert.Equal("new", File.ReadAllText(Path.Combine(_target, "photo(2).jpg")));
         }
 
         [Fact]

@@ -39,7 +39,7 @@ namespace Cyrofen.GoldenGate.PluginCommon
                 string baseName = Path.GetFileNameWithoutExtension(fname);
                 string extension = Path.GetExtension(fname);
                 string countedName = string.Format(StringTable.SOURCE_COUNT, baseName, count);
-                string countedFile = Path.Combine(parentPath, countedName + extension);
+                string countedFile = countedName + extension;
                 destFilePath = Path.Combine(parentPath, countedFile);
                 count = count + 1;
             }
