@@ -171,7 +171,15 @@ namespace Cyrofen.GoldenGate.PluginCommon
 
                 foreach (var asmType in pluginsT)
                 {
-                    LoadMediaPluginToTable(asmType);
+                    try
+                    {
+                        LoadMediaPluginToTable(asmType);
+                    }
+                    catch (Exception ex)
+                    {
+                        // a class without a usable plugin guid is skipped; the others are still registered
+                        Trace.WriteLine("failed to register " + asmType + "; msg: " + ex.Message);
+                    }
                 }
             }
             catch (Exception ex)
